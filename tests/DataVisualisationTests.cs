@@ -45,6 +45,12 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 			Assert.Equal(expected, Columns(Chart(format, 10, 12, 0xABC)));
 		}
 
+		[Fact]
+		public void SignalLongerThan32BitsHasOnlyDataValuesBitsSet()
+		{
+			Assert.Equal("GGGGGGGR" + new string('G', 32) + new string('.', 24), Columns(Chart(DataVisualisation.BitFormat.Intel, 0, 40, 1)));
+		}
+
 		[Theory]
 		[InlineData(DataVisualisation.BitFormat.Intel, 54u)]
 		[InlineData(DataVisualisation.BitFormat.MotorolaB, 54u)]
