@@ -41,8 +41,9 @@ namespace CYLEBEX.Core.UI.Controls.Example
 
             box.ValueChanged += delegate(object sender, EventArgs e)
             {
-                list.AddItemAndFocus(new ListViewItem(box.Value.ToString("X16")));
-                chart.DataValue = (uint)(box.Value & 0xFFFFFFFF);
+                ulong value = box.Value;
+                list.AddItemAndFocus(new ListViewItem(value.ToString("X16")));
+                chart.DataValue = (uint)(value & 0xFFFFFFFF);
             };
 
             form.Controls.AddRange(new Control[] { list, chart, border });
