@@ -21,6 +21,7 @@ namespace CYLEBEX.Core.UI.Controls
                     throw new Exception("DLC cannot be greater than the Hard DLC");
                 }
                 dlc = value;
+                this.value = CalculateValue();
                 UpdateDisplay();
             }
         }
@@ -35,6 +36,7 @@ namespace CYLEBEX.Core.UI.Controls
             set 
             { 
                 hardDlc = value;
+                this.value = CalculateValue();
                 UpdateDisplay();
             }
         }
@@ -148,16 +150,16 @@ namespace CYLEBEX.Core.UI.Controls
         }
 
         /// <summary>
-        /// KeyValue is a virtual-key code. Digit and letter keys share codes with '0'-'9' and
-        /// 'A'-'Z', so these tests match the key pressed, not the typed character.
+        /// KeyCode is the key pressed, not the typed character: digit keys count only without
+        /// Shift, keypad digits always, and the letter keys A to F with or without it.
         /// </summary>
         private void byteField_KeyDown(object sender, KeyEventArgs e)
         {
-            if (Char.IsNumber((char)e.KeyValue))
+            if ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 && !e.Shift) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9))
             {
                 e.SuppressKeyPress = false;
             }
-            else if(Char.ToUpper((char)e.KeyValue) >= 'A' && Char.ToUpper((char)e.KeyValue) <= 'F')
+            else if(e.KeyCode >= Keys.A && e.KeyCode <= Keys.F)
             {
                 e.SuppressKeyPress = false;
             }
@@ -187,8 +189,8 @@ namespace CYLEBEX.Core.UI.Controls
         {
             TextBox t = (TextBox)sender;
 
-            // An emptied field becomes 00 so later parsing of it succeeds.
-            if (t.Text == "")
+            // A field left empty or not hex becomes 00 so later parsing of it succeeds.
+            if (!byte.TryParse(t.Text, System.Globalization.NumberStyles.HexNumber, null, out byte parsed))
             {
                 t.Text = "00";
             }

@@ -47,6 +47,7 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 		[Fact]
 		public void DlcDisablesAndHardDlcHidesTheFieldsFromTheirIndexOn()
 		{
+			Field(1).Text = "AB";
 			this.box.HardDlc = 5;
 			this.box.DLC = 3;
 			for (int i = 0; i < 8; i++)
@@ -57,6 +58,7 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 
 			Assert.Throws<Exception>(() => this.box.DLC = 6);
 			Assert.Equal(3u, this.box.DLC);
+			Assert.Equal(0x00AB000000000000UL, this.box.Value);
 		}
 
 		[Theory]
@@ -64,6 +66,9 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 		[InlineData(Keys.D7, false)]
 		[InlineData(Keys.Back, false)]
 		[InlineData(Keys.G, true)]
+		[InlineData(Keys.D7 | Keys.Shift, true)]
+		[InlineData(Keys.OemMinus, true)]
+		[InlineData(Keys.NumPad7, false)]
 		public void KeyDownLetsOnlyHexDigitsAndControlKeysThrough(Keys key, bool suppressed)
 		{
 			KeyEventArgs e = new KeyEventArgs(key);
@@ -71,12 +76,14 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 			Assert.Equal(suppressed, e.SuppressKeyPress);
 		}
 
-		[Fact]
-		public void ValidatingAnEmptiedFieldPutsBackZeroAndRaisesValueChanged()
+		[Theory]
+		[InlineData("")]
+		[InlineData("!-")]
+		public void ValidatingAnEmptiedOrNonHexFieldPutsBackZeroAndRaisesValueChanged(string text)
 		{
 			int raised = 0;
 			this.box.ValueChanged += (s, e) => raised++;
-			Field(6).Text = "";
+			Field(6).Text = text;
 
 			Raise(6, "OnValidating", new CancelEventArgs());
 
