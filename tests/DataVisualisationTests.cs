@@ -51,6 +51,21 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 			Assert.Equal("GGGGGGGR" + new string('G', 32) + new string('.', 24), Columns(Chart(DataVisualisation.BitFormat.Intel, 0, 40, 1)));
 		}
 
+		[Fact]
+		public void ResizingRaisesResizeAndRedraws()
+		{
+			DataVisualisation chart = Chart(DataVisualisation.BitFormat.Intel, 10, 12, 0xABC);
+			chart.CreateControl();
+			bool resized = false, invalidated = false;
+			chart.Resize += (s, e) => resized = true;
+			chart.Invalidated += (s, e) => invalidated = true;
+
+			chart.Width = 330;
+
+			Assert.True(resized);
+			Assert.True(invalidated);
+		}
+
 		[Theory]
 		[InlineData(DataVisualisation.BitFormat.Intel, 54u)]
 		[InlineData(DataVisualisation.BitFormat.MotorolaB, 54u)]

@@ -299,6 +299,8 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 			// bit cells.
 			byteWidth = (Width - 10) / 8F;
 			bitWidth = (Width - 10) / 64F;
+			this.Invalidate();
+			base.OnResize(e);
 		}
 		
 		protected override void OnPaint(PaintEventArgs e)
