@@ -49,6 +49,9 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 				{
 					components.Dispose();
 				}
+				thickPen.Dispose();
+				thinPen.Dispose();
+				smallerFont.Dispose();
 			}
 			base.Dispose( disposing );
 		}
