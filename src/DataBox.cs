@@ -190,7 +190,7 @@ namespace CYLEBEX.Core.UI.Controls
             TextBox t = (TextBox)sender;
 
             // A field left empty or not hex becomes 00 so later parsing of it succeeds.
-            if (!byte.TryParse(t.Text, System.Globalization.NumberStyles.HexNumber, null, out byte parsed))
+            if (!byte.TryParse(t.Text, System.Globalization.NumberStyles.HexNumber, null, out _))
             {
                 t.Text = "00";
             }

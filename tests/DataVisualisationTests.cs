@@ -54,7 +54,7 @@ namespace CYLEBEX.Core.UI.Controls.Tests
 		[Fact]
 		public void ResizingRaisesResizeAndRedraws()
 		{
-			DataVisualisation chart = Chart(DataVisualisation.BitFormat.Intel, 10, 12, 0xABC);
+			DataVisualisation chart = new DataVisualisation();
 			chart.CreateControl();
 			bool resized = false, invalidated = false;
 			chart.Resize += (s, e) => resized = true;
