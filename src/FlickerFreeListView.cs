@@ -72,8 +72,8 @@ namespace CYLEBEX.Core.UI.Controls
 			// ends at 101.
 			if(useLimit && this.Items.Count > maxItems)
 			{
-				int numberDeleted = this.Items.Count;
-				for(int lv = 0; lv < (numberDeleted - maxItems); lv++)
+				int itemCount = this.Items.Count;
+				for(int lv = 0; lv < (itemCount - maxItems); lv++)
 				{
 					this.Items.RemoveAt(0);
 				}
