@@ -333,20 +333,15 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 				switch(bitFormatting)
 				{
 					case BitFormat.Intel:
-						int intel_msb = i * 8 + 7;
-						MsbLabel = intel_msb.ToString();
-						int intel_lsb = i * 8 + 0;
-						LsbLabel = intel_lsb.ToString();
+						MsbLabel = (i * 8 + 7).ToString();
+						LsbLabel = (i * 8 + 0).ToString();
 						break;
 					case BitFormat.MotorolaF:
-						int motorollaF_msb = i * 8 + 7;
-						MsbLabel = motorollaF_msb.ToString();
-						int motorollaF_lsb = i * 8 + 0;
-						LsbLabel = motorollaF_lsb.ToString();
+						MsbLabel = (i * 8 + 7).ToString();
+						LsbLabel = (i * 8 + 0).ToString();
 						break;
 					case BitFormat.MotorolaB:
-						int motorollaB_msb = (7 - i) * 8 + 7;
-						MsbLabel = motorollaB_msb.ToString();
+						MsbLabel = ((7 - i) * 8 + 7).ToString();
 						LsbLabel = ((7 - i) * 8 + 0).ToString();
 						break;
 				}
