@@ -185,7 +185,7 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 
 			if (bitLength > 0)
 			{
-				uint firstMotorollaFIndex = 0;
+				uint firstMotorolaFIndex = 0;
 
 				// Bit i of dataValue fills signal bit i, least significant first.
 				for (int i = 0; i < bitLength; i++)
@@ -215,9 +215,9 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 								// Only the first bit is placed as in Intel. Each later bit takes
 								// the next column to the left, so from startBit 10 the columns run
 								// 13, 12, ... 0.
-								firstMotorollaFIndex = (byteIndex * 8) + (uint)(7 - (startBit + i) % 8);
+								firstMotorolaFIndex = (byteIndex * 8) + (uint)(7 - (startBit + i) % 8);
 							}
-							index = firstMotorollaFIndex - (uint)i;
+							index = firstMotorolaFIndex - (uint)i;
 							break;
 					}
 
