@@ -86,13 +86,13 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 			this.DoubleBuffered = true;
 
 			InitialisePens();
-			ProcessBitArray();
+			ClearBitArrays();
 		}
 
 		/// <summary>
 		/// Clears the bit and mask arrays, so every recompute starts from an empty chart.
 		/// </summary>
-		private void ProcessBitArray()
+		private void ClearBitArrays()
 		{
 			bitArray = new bool[64];
 			signalMask = new bool[64];
@@ -181,7 +181,7 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 			// change can return less than was set.
 			if (bitLength > MaxBitLength) bitLength = MaxBitLength;
 
-			ProcessBitArray();
+			ClearBitArrays();
 
 			if (bitLength > 0)
 			{
