@@ -124,9 +124,9 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 						break;
 
 					case BitFormat.MotorolaF:
-						uint level = GetByteIndex(0);
-						if (level > 0) result = level * 8;
-						result += (8 - (startBit - level * 8));
+						uint startByte = GetByteIndex(0);
+						if (startByte > 0) result = startByte * 8;
+						result += (8 - (startBit - startByte * 8));
 						break;
 
 				}
