@@ -221,7 +221,7 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 							break;
 					}
 
-					bitArray[index] = (((dataValue & (1UL << i)) == 0) ? false : true);
+					bitArray[index] = (dataValue & (1UL << i)) != 0;
 					signalMask[index] = true;
 				}
 			}
