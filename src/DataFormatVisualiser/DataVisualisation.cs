@@ -298,10 +298,9 @@ namespace CYLEBEX.Core.UI.Controls.DataFormatVisualiser
 
 		protected override void OnResize(EventArgs e)
 		{
-			// Subtracting 10 leaves INNERPADDING_SIDE (5) on each side for the 8 byte cells and 64
-			// bit cells.
-			byteWidth = (Width - 10) / 8F;
-			bitWidth = (Width - 10) / 64F;
+			// Leaves INNERPADDING_SIDE on each side for the 8 byte cells and 64 bit cells.
+			byteWidth = (Width - 2 * INNERPADDING_SIDE) / 8F;
+			bitWidth = (Width - 2 * INNERPADDING_SIDE) / 64F;
 			this.Invalidate();
 			base.OnResize(e);
 		}
