@@ -64,15 +64,15 @@ namespace CYLEBEX.Core.UI.Controls
 
             // byte0 is the most significant byte: fields 01 02 03 04 05 06 07 08 give
             // 0x0102030405060708.
-            tmpValue |= ((((ulong)(ulong.Parse(byte0.Text, System.Globalization.NumberStyles.HexNumber)) << 56)) & 0xFF00000000000000);
-            tmpValue |= ((((ulong)(ulong.Parse(byte1.Text, System.Globalization.NumberStyles.HexNumber)) << 48)) & 0x00FF000000000000);
-            tmpValue |= ((((ulong)(ulong.Parse(byte2.Text, System.Globalization.NumberStyles.HexNumber)) << 40)) & 0x0000FF0000000000);
-            tmpValue |= ((((ulong)(ulong.Parse(byte3.Text, System.Globalization.NumberStyles.HexNumber)) << 32)) & 0x000000FF00000000);
+            tmpValue |= ((ulong.Parse(byte0.Text, System.Globalization.NumberStyles.HexNumber) << 56) & 0xFF00000000000000);
+            tmpValue |= ((ulong.Parse(byte1.Text, System.Globalization.NumberStyles.HexNumber) << 48) & 0x00FF000000000000);
+            tmpValue |= ((ulong.Parse(byte2.Text, System.Globalization.NumberStyles.HexNumber) << 40) & 0x0000FF0000000000);
+            tmpValue |= ((ulong.Parse(byte3.Text, System.Globalization.NumberStyles.HexNumber) << 32) & 0x000000FF00000000);
  
-            tmpValue |= ((((ulong)(ulong.Parse(byte4.Text, System.Globalization.NumberStyles.HexNumber)) << 24)) & 0x00000000FF000000);
-            tmpValue |= ((((ulong)(ulong.Parse(byte5.Text, System.Globalization.NumberStyles.HexNumber)) << 16)) & 0x0000000000FF0000);
-            tmpValue |= ((((ulong)(ulong.Parse(byte6.Text, System.Globalization.NumberStyles.HexNumber)) << 8)) &  0x000000000000FF00);
-            tmpValue |= ((((ulong)(ulong.Parse(byte7.Text, System.Globalization.NumberStyles.HexNumber)) << 0)) &  0x00000000000000FF);
+            tmpValue |= ((ulong.Parse(byte4.Text, System.Globalization.NumberStyles.HexNumber) << 24) & 0x00000000FF000000);
+            tmpValue |= ((ulong.Parse(byte5.Text, System.Globalization.NumberStyles.HexNumber) << 16) & 0x0000000000FF0000);
+            tmpValue |= ((ulong.Parse(byte6.Text, System.Globalization.NumberStyles.HexNumber) << 8) &  0x000000000000FF00);
+            tmpValue |= ((ulong.Parse(byte7.Text, System.Globalization.NumberStyles.HexNumber) << 0) &  0x00000000000000FF);
 
             return tmpValue;
         }
