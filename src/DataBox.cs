@@ -130,23 +130,23 @@ namespace CYLEBEX.Core.UI.Controls
             byte6.Text = (((value & 0x000000000000FF00) >> 8)).ToString("X2");
             byte7.Text = (((value & 0x00000000000000FF) >> 0)).ToString("X2");
 
-            byte0.Enabled = (dlc == 0) ? false : true;
-            byte1.Enabled = (dlc <= 1) ? false : true;
-            byte2.Enabled = (dlc <= 2) ? false : true;
-            byte3.Enabled = (dlc <= 3) ? false : true;
-            byte4.Enabled = (dlc <= 4) ? false : true;
-            byte5.Enabled = (dlc <= 5) ? false : true;
-            byte6.Enabled = (dlc <= 6) ? false : true;
-            byte7.Enabled = (dlc <= 7) ? false : true;
+            byte0.Enabled = dlc > 0;
+            byte1.Enabled = dlc > 1;
+            byte2.Enabled = dlc > 2;
+            byte3.Enabled = dlc > 3;
+            byte4.Enabled = dlc > 4;
+            byte5.Enabled = dlc > 5;
+            byte6.Enabled = dlc > 6;
+            byte7.Enabled = dlc > 7;
 
-            byte0.Visible = (hardDlc == 0) ? false : true;
-            byte1.Visible = (hardDlc <= 1) ? false : true;
-            byte2.Visible = (hardDlc <= 2) ? false : true;
-            byte3.Visible = (hardDlc <= 3) ? false : true;
-            byte4.Visible = (hardDlc <= 4) ? false : true;
-            byte5.Visible = (hardDlc <= 5) ? false : true;
-            byte6.Visible = (hardDlc <= 6) ? false : true;
-            byte7.Visible = (hardDlc <= 7) ? false : true;
+            byte0.Visible = hardDlc > 0;
+            byte1.Visible = hardDlc > 1;
+            byte2.Visible = hardDlc > 2;
+            byte3.Visible = hardDlc > 3;
+            byte4.Visible = hardDlc > 4;
+            byte5.Visible = hardDlc > 5;
+            byte6.Visible = hardDlc > 6;
+            byte7.Visible = hardDlc > 7;
         }
 
         /// <summary>
